@@ -9,20 +9,20 @@ namespace DallaZa
     /// </summary>
     public partial class MainWindow : Window
     {
-        private BindingList<MyClass> orders;
+        private BindingList<Order> orders;
 
         public MainWindow()
         {
             InitializeComponent();
 
-            orders = new BindingList<MyClass>();
+            orders = new BindingList<Order>();
 
             // Fixed seed gives the same 200 rows on every run.
             Random r = new Random(1);
 
             for ( int i = 0; i < 200; i++)
             {
-                MyClass order = new MyClass();
+                Order order = new Order();
 
                 // Next(0, 50) yields 0 to 49, so roughly half the values exceed the limit of 25
                 // and show as errors.

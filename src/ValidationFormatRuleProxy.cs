@@ -32,8 +32,8 @@ namespace DallaZa
         /// </summary>
         protected override Style EvaluateCondition(object sourceDataObject, object sourceDataValue)
         {
-            // Assumes every row object is a MyClass; any other item type throws an invalid cast.
-            MyClass data = (MyClass)sourceDataObject;
+            // Assumes every row object is an Order; any other item type throws an invalid cast.
+            Order data = (Order)sourceDataObject;
 
             // This method is evaluated for one cell at a time
             // In this example a rule is broken when the value in the cell fails validation

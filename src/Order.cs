@@ -6,7 +6,7 @@ namespace DallaZa
     /// <summary>
     /// Row model; Errors lists the columns of this row whose values currently fail validation.
     /// </summary>
-    public class MyClass : INotifyPropertyChanged
+    public class Order : INotifyPropertyChanged
     {
         private ObservableCollection<ColumnError> _errors;
 
@@ -58,7 +58,7 @@ namespace DallaZa
             }
         }
 
-        public MyClass()
+        public Order()
         {
             // Starts with an empty list so the formatting proxy can add and remove entries without
             // a null check.
