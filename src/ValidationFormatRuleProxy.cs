@@ -54,7 +54,7 @@ namespace DallaZa
 
                 // A null cell value skips validation and leaves any earlier error entry for the
                 // column in place.
-                return result.IsValid ? null : this.StyleToApply as Style;
+                return result.IsValid ? null : this.StyleToApply;
             }
             else
                 return null;
